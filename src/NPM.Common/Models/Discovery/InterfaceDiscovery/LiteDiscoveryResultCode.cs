@@ -1,0 +1,24 @@
+#region using
+
+using System;
+using System.Runtime.Serialization;
+
+#endregion
+
+namespace ValteMex.NPM.Common.Models.Discovery.InterfaceDiscovery
+{
+    /// <summary>
+    /// Codes to represent discovery result status.
+    /// </summary>
+    [Serializable]
+    [DataContract(Name = "LiteDiscoveryResultCode", Namespace = "http://schemas.valtemex.example/2008/NPM")]
+    public enum LiteDiscoveryResultCode
+    {
+        [EnumMember]
+        Succeed,
+        [EnumMember]
+        InvalidNode,
+        [EnumMember]
+        GenericError,
+    }
+}

@@ -1,0 +1,6 @@
+using System;
+
+namespace ValteMex.NPM.Common
+{
+    public delegate void HandleBusinessLayerException (Exception ex);
+}

@@ -1,0 +1,13 @@
+using System.Data.SqlClient;
+using ValteMex.Orion.Common;
+using System.Xml.Serialization;
+using System.ServiceModel;
+using ValteMex.NPM.Common.Logging;
+
+namespace ValteMex.NPM.Common
+{
+    public class Settings
+    {
+        public const bool IsObsoleteAnError = false;
+    }
+}
