@@ -8,7 +8,6 @@ using System.Text.RegularExpressions;
 using ValteMex.Logging;
 using ValteMex.Orion.Core.Common;
 using ValteMex.Orion.Core.Common.Models;
-using ValteMex.Orion.Core.Models.Thresholds;
 
 namespace ValteMex.NPM.Common
 {
@@ -167,14 +166,14 @@ namespace ValteMex.NPM.Common
                     RegexOptions.IgnorePatternWhitespace | RegexOptions.IgnoreCase);
                 if ((multiValueFunctionsMatches.Count <= 0) || (columnFunctionsMatches.Count > 0))
                     if (expression.Contains(","))
-                        throw new FunctionNotDefinedException(Strings.Resources.NPMLIBCODE_LF0_14);
+                        throw new FunctionNotDefinedException(NPM.Strings.Resources.NPMLIBCODE_LF0_14);
 
                 IDictionary<string, string> paramValues = ExtractParamaterNames(expression).Distinct().ToDictionary(
                     p => p,
                     p => parameterResolver(p).ToString());
 
                 if (Regex.Matches(expression, @"\(").Count != Regex.Matches(expression,@"\)").Count )
-                    throw new CalculationEngineException(Strings.Resources.NPMLIBCODE_LF0_15);
+                    throw new CalculationEngineException(NPM.Strings.Resources.NPMLIBCODE_LF0_15);
 
                 expression = ProcessMultiParamFunction(expression, paramValues);
                 ParseExpression(expression);
@@ -193,7 +192,7 @@ namespace ValteMex.NPM.Common
             catch (FunctionNotDefinedException)
             {
             }
-            return Strings.Resources.NPMLIBCODE_VB0_24;
+            return NPM.Strings.Resources.NPMLIBCODE_VB0_24;
         }
 
         #endregion public methods
@@ -261,7 +260,7 @@ namespace ValteMex.NPM.Common
 
             Log log = new Log("CalculationEngine");
             log.Error(string.Format("[{0}] is not a valid numeric value!", param));
-            throw new InvalidParamaterValueException(string.Format(Strings.Resources.NPMLIBCODE_LF0_16, param));
+            throw new InvalidParamaterValueException(string.Format(NPM.Strings.Resources.NPMLIBCODE_LF0_16, param));
         }
 
         /// <summary>
@@ -332,7 +331,7 @@ namespace ValteMex.NPM.Common
                     Log log = new Log("CalculationEngine");
                     log.Error(String.Format("{0} failed. {1}({2},{3})",
                         functionExpr, parseFunction, RegExStr, Sample));
-                    throw new CalculationEngineException(String.Format(Strings.Resources.NPMLIBCODE_MP0_6, functionExpr));
+                    throw new CalculationEngineException(String.Format(NPM.Strings.Resources.NPMLIBCODE_MP0_6, functionExpr));
                 }
 
                 valueList = ProcessMultiParamFunction(valueList, paramValues);
@@ -718,7 +717,7 @@ namespace ValteMex.NPM.Common
                                         output.Enqueue(ops.Pop());
                                         if (ops.Count > 0)
                                             t2 = (Token)ops.Peek();
-                                        else throw new CalculationEngineException(Strings.Resources.NPMLIBCODE_LF0_15);
+                                        else throw new CalculationEngineException(NPM.Strings.Resources.NPMLIBCODE_LF0_15);
                                     }
                                     ops.Pop();
                                 }
@@ -858,7 +857,7 @@ namespace ValteMex.NPM.Common
             {
                 t2 = (Token)ops.Pop();
                 if (t2.Type == ETokenType.LeftParenthesis)
-                    throw new CalculationEngineException(Strings.Resources.NPMLIBCODE_LF0_15);
+                    throw new CalculationEngineException(NPM.Strings.Resources.NPMLIBCODE_LF0_15);
                 
                 output.Enqueue(t2);
             }
@@ -904,7 +903,7 @@ namespace ValteMex.NPM.Common
                                 s.Push(PerformOperation(t2.Type, op1, op2));
                             }
                             else
-                                throw new CalculationEngineException(Strings.Resources.NPMLIBCODE_LF0_17);
+                                throw new CalculationEngineException(NPM.Strings.Resources.NPMLIBCODE_LF0_17);
                             break;
                         }
                     case ETokenType.SquareRoot:
@@ -934,7 +933,7 @@ namespace ValteMex.NPM.Common
                                 s.Push(PerformOperation(t2.Type, op1));
                             }
                             else
-                                throw new CalculationEngineException(Strings.Resources.NPMLIBCODE_LF0_17);
+                                throw new CalculationEngineException(NPM.Strings.Resources.NPMLIBCODE_LF0_17);
                             break;
                         }
                 }
@@ -948,7 +947,7 @@ namespace ValteMex.NPM.Common
                 return (double)result;
             }
             else
-                throw new CalculationEngineException(Strings.Resources.NPMLIBCODE_LF0_17);
+                throw new CalculationEngineException(NPM.Strings.Resources.NPMLIBCODE_LF0_17);
 
         }
 
@@ -1015,7 +1014,7 @@ namespace ValteMex.NPM.Common
                 return op * kilobyte;
 
 
-            throw new CalculationEngineException( new NotImplementedException( string.Format( Strings.Resources.NPMLIBCODE_LF0_18, tokenType.ToString())));
+            throw new CalculationEngineException( new NotImplementedException( string.Format( NPM.Strings.Resources.NPMLIBCODE_LF0_18, tokenType.ToString())));
         }
 
         private double PerformOperation(ETokenType tokenType, double op1, double op2)
@@ -1035,7 +1034,7 @@ namespace ValteMex.NPM.Common
             if (tokenType == ETokenType.Power)
                 return Math.Pow(op1, op2);
 
-            throw new CalculationEngineException( new NotImplementedException( string.Format( Strings.Resources.NPMLIBCODE_LF0_18, tokenType.ToString())));
+            throw new CalculationEngineException( new NotImplementedException( string.Format( NPM.Strings.Resources.NPMLIBCODE_LF0_18, tokenType.ToString())));
         }
 
         private bool IsOperatorToken(ETokenType type)

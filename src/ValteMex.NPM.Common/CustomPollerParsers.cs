@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using ValteMex.Orion.Core.Common;
 using ValteMex.Orion.Core.Common.Models;
 using System.Runtime.Serialization;
-using ValteMex.NPM.Common.Logging;
 
 namespace ValteMex.NPM.Common.Models
 {

@@ -1,7 +1,6 @@
 using System.Text;
 using System.Runtime.Serialization;
 using System.Resources;
-using ValteMex.NPM.Common.Utility;
 
 namespace ValteMex.NPM.Common
 {

@@ -2,7 +2,6 @@ using System.Data.SqlClient;
 using ValteMex.Orion.Common;
 using System.Xml.Serialization;
 using System.ServiceModel;
-using ValteMex.NPM.Common.Logging;
 
 namespace ValteMex.NPM.Common
 {

@@ -47,7 +47,7 @@ namespace ValteMex.NPM.Common.Models
         private string stringType;
 
         [DataMember(Name = "PollType", Order = 1)]
-        private CustomPollerType pollType;
+        private OidPollType pollType;
 
         [DataMember(Name = "VariableType", Order = 1)]
         private OidVariableType variableType;
@@ -138,7 +138,7 @@ namespace ValteMex.NPM.Common.Models
         }
 
         [NetworkObjectDisplay(Caption = "PollType")]
-        public CustomPollerType PollType
+        public OidPollType PollType
         {
             get { return pollType; }
             set { pollType = value; }

@@ -92,16 +92,16 @@ namespace ValteMex.NPM.Common.Models
         [DataMember(Name = "AuthType", Order = 1)]
         public SNMPv3AuthType SNMPv3AuthType
         {
-            get { return _coreSnmpCredentials.SNMPv3AuthType; }
-            set { _coreSnmpCredentials.SNMPv3AuthType = value; }
+            get { return (SNMPv3AuthType)_coreSnmpCredentials.SNMPv3AuthType; }
+            set { _coreSnmpCredentials.SNMPv3AuthType = (ValteMex.Orion.Core.Common.Models.SNMPv3AuthType)value; }
         }
 
         [NetworkObjectDisplay(Caption = "SNMPv3PrivacyType")]
         [DataMember(Name = "PrivacyType", Order = 1)]
         public SNMPv3PrivacyType SNMPv3PrivacyType
         {
-            get { return _coreSnmpCredentials.SNMPv3PrivacyType; }
-            set { _coreSnmpCredentials.SNMPv3PrivacyType = value; }
+            get { return (SNMPv3PrivacyType)_coreSnmpCredentials.SNMPv3PrivacyType; }
+            set { _coreSnmpCredentials.SNMPv3PrivacyType = (ValteMex.Orion.Core.Common.Models.SNMPv3PrivacyType)value; }
         }
 
         [DataMember(Name = "CredentialName")]

@@ -31,8 +31,8 @@ namespace ValteMex.NPM.Common.Models
 
         public SNMPVersion Version
         {
-            get { return _coreSnmpEntry.Version; }
-            set { _coreSnmpEntry.Version = value; }
+            get { return (SNMPVersion)_coreSnmpEntry.Version; }
+            set { _coreSnmpEntry.Version = (ValteMex.Orion.Core.Common.Models.SNMPVersion)value; }
         }
 
         public string UserName
@@ -63,8 +63,8 @@ namespace ValteMex.NPM.Common.Models
 
         public SnmpAuthenticationLevel AuthLevel
         {
-            get { return _coreSnmpEntry.AuthLevel; }
-            set { _coreSnmpEntry.AuthLevel = value; }
+            get { return (SnmpAuthenticationLevel)_coreSnmpEntry.AuthLevel; }
+            set { _coreSnmpEntry.AuthLevel = (ValteMex.Orion.Core.Common.Models.SnmpAuthenticationLevel)value; }
         }
 
         public string AuthPassword
@@ -81,8 +81,8 @@ namespace ValteMex.NPM.Common.Models
 
         public SnmpAuthMethod AuthMethod
         {
-            get { return _coreSnmpEntry.AuthMethod; }
-            set { _coreSnmpEntry.AuthMethod = value; }
+            get { return (SnmpAuthMethod)_coreSnmpEntry.AuthMethod; }
+            set { _coreSnmpEntry.AuthMethod = (ValteMex.Orion.Core.Common.Models.SnmpAuthMethod)value; }
         }
 
         public string PrivPassword
@@ -99,8 +99,8 @@ namespace ValteMex.NPM.Common.Models
 
         public SnmpPrivMethod PrivMethod
         {
-            get { return _coreSnmpEntry.PrivMethod; }
-            set { _coreSnmpEntry.PrivMethod = value; }
+            get { return (SnmpPrivMethod)_coreSnmpEntry.PrivMethod; }
+            set { _coreSnmpEntry.PrivMethod = (ValteMex.Orion.Core.Common.Models.SnmpPrivMethod)value; }
         }
 
         public int OrderID

@@ -1,5 +1,3 @@
-using ValteMex.Orion.Core.Models.Cirrus;
-using ValteMex.Orion.Core.Models.Events;
 using ValteMex.Logging;
 
 namespace ValteMex.NPM.Common

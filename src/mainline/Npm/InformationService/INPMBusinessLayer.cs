@@ -42,7 +42,7 @@ namespace ValteMex.NPM.Common
 		[Obsolete("This method is obsolete, please use Core implementation.")]
 		[FaultContract(typeof(CoreFaultContract))]
 		[NetDataContractFormat]
-		Volume GetVolume(int volumeID);
+		Models.Volume GetVolume(int volumeID);
 
 		[OperationContract(Name = "GetCredentialsSet")]
 		[Obsolete("This method is obsolete, please use Core implementation.")]
@@ -60,19 +60,19 @@ namespace ValteMex.NPM.Common
 		[Obsolete("This method is obsolete, please use Core implementation.")]
 		[FaultContract(typeof(CoreFaultContract))]
 		[NetDataContractFormat]
-		SnmpCredentials GetCredentials(string credentialName);
+		Models.SnmpCredentials GetCredentials(string credentialName);
 
 		[OperationContract(Name = "InsertCredentials")]
 		[Obsolete("This method is obsolete, please use Core implementation.")]
 		[FaultContract(typeof(CoreFaultContract))]
 		[NetDataContractFormat]
-		void InsertCredentials(SnmpCredentials crendentials);
+		void InsertCredentials(Models.SnmpCredentials crendentials);
 
 		[OperationContract(Name = "UpdateCredentials")]
 		[Obsolete("This method is obsolete, please use Core implementation.")]
 		[FaultContract(typeof(CoreFaultContract))]
 		[NetDataContractFormat]
-		void UpdateCredentials(SnmpCredentials credentials);
+		void UpdateCredentials(Models.SnmpCredentials credentials);
 
 		[OperationContract(Name = "UpdateNode")]
 		[Obsolete("This method is obsolete, please use Core implementation.")]
@@ -138,7 +138,7 @@ namespace ValteMex.NPM.Common
 		[OperationContract(Name = "GetAllInterfaces")]
 		[FaultContract(typeof(NPMFaultContract))]
 		[NetDataContractFormat]
-		Interfaces GetAllInterfaces();
+		Orion.Core.Common.Models.Interfaces GetAllInterfaces();
 
 		[OperationContract(Name = "GetSortedInterfaceIDs")]
 		[FaultContract(typeof(NPMFaultContract))]
@@ -148,12 +148,12 @@ namespace ValteMex.NPM.Common
 		[OperationContract(Name = "GetNodeInterfaces")]
 		[FaultContract(typeof(NPMFaultContract))]
 		[NetDataContractFormat]
-		Interfaces GetNodeInterfaces(int nodeID);
+		Orion.Core.Common.Models.Interfaces GetNodeInterfaces(int nodeID);
 
 		[OperationContract(Name = "GetNodeInterfacesBySubType")]
 		[FaultContract(typeof(NPMFaultContract))]
 		[NetDataContractFormat]
-		Interfaces GetNodeInterfacesBySubType(int nodeID, int interfaceSubType);
+		Orion.Core.Common.Models.Interfaces GetNodeInterfacesBySubType(int nodeID, int interfaceSubType);
 
 		[OperationContract(Name = "GetAllCustomPollers")]
 		[FaultContract(typeof(NPMFaultContract))]

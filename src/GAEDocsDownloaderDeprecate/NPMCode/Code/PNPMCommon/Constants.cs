@@ -12,5 +12,6 @@ namespace ValteMex.NPM.Common
         public const string NETSCREEN_REMAP_POLLER_NAME = "N.Remap.SNMP.NetScreen";
         public const string APRESIA_REMAP_POLLER_NAME = "N.Remap.SNMP.Apresia";
         public const string POLLERS_PROPERTY = "Pollers";
+        public const string NameSpace = "http://schemas.valtemex.com/2008/NPM";
     }
 }

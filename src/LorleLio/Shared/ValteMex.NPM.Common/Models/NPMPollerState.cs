@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using ValteMex.Orion.Core.Common.Database;
 using ValteMex.Logging;
 
 namespace ValteMex.NPM.Common.Models

@@ -181,8 +181,8 @@ namespace ValteMex.NPM.Common.Models
         [NetworkObjectDisplay(Caption = "SNMP Version")]
         public SNMPVersion SNMPVersion
         {
-            get { return _node.SNMPVersion; }
-            set { _node.SNMPVersion = value; }
+            get { return (SNMPVersion)_node.SNMPVersion; }
+            set { _node.SNMPVersion = (ValteMex.Orion.Core.Common.Models.SNMPVersion)value; }
         }
         [NetworkObjectDisplay(Caption = "Machine Type")]
         public string MachineType
@@ -233,8 +233,8 @@ namespace ValteMex.NPM.Common.Models
         }
         public NodeSubType NodeSubType
         {
-            get { return _node.NodeSubType; }
-            set { _node.NodeSubType = value; }
+            get { return (NodeSubType)_node.NodeSubType; }
+            set { _node.NodeSubType = (ValteMex.Orion.Core.Common.Models.NodeSubType)value; }
         }
         [NetworkObjectDisplay(Caption = "DynamicIP")]
         public bool DynamicIP

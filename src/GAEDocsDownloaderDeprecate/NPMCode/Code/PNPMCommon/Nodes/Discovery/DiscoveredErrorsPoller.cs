@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using ValteMex.Orion.Core.Models.PollingEngineData;
 using ValteMex.Orion.Core.Models.Interfaces;
 using ValteMex.Orion.Core.Models.DiscoveredObjects;
 using ValteMex.NPM.Common.Enums;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using ValteMex.NPM.Strings;
-using ValteMex.Orion.Core.Interfaces.Discovery;
 using ValteMex.Orion.Core.Models.Interfaces;
 using ValteMex.Orion.Core.Models.DiscoveredObjects;
 using ValteMex.NPM.Common.Enums;
