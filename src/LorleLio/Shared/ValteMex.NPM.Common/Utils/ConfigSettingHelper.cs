@@ -21,7 +21,7 @@ namespace ValteMex.NPM.Common
 			{
 				if (file.StartsWith("file:///"))
 				{
-					file = file.Substring(8);
+					file = new Uri(file).LocalPath;
 				}
 				return ConfigurationManager.OpenExeConfiguration(file);
 			}

@@ -1,0 +1,58 @@
+using System;
+using Xunit;
+
+namespace ValteMex.NPM.Common.Tests
+{
+    public class SettingsTests
+    {
+        [Fact]
+        public void ReadsTheCallingAssemblysOwnSettings()
+        {
+            Assert.True(ConfigSettingHelper.GetBool("PollingEnabled", false));
+            Assert.Equal(3, ConfigSettingHelper.GetInt("Retries", 0));
+            Assert.Equal("hello", ConfigSettingHelper.GetString("Greeting", "x"));
+        }
+
+        [Fact]
+        public void BooleansAcceptOneAndZeroAndElseTakeTheDefault()
+        {
+            Assert.True(ConfigSettingHelper.GetBool("LegacyEnabled", false));
+            Assert.False(ConfigSettingHelper.GetBool("LegacyDisabled", true));
+            Assert.True(ConfigSettingHelper.GetBool("NotABool", true));
+            Assert.False(ConfigSettingHelper.GetBool("Missing", false));
+        }
+
+        [Fact]
+        public void AMissingOrMalformedSettingTakesTheDefault()
+        {
+            Assert.Equal(7, ConfigSettingHelper.GetInt("Missing", 7));
+            Assert.Equal(7, ConfigSettingHelper.GetInt("NotAnInt", 7));
+            Assert.Equal("fallback", ConfigSettingHelper.GetString("Missing", "fallback"));
+        }
+
+        [Fact]
+        public void ApresiaDevicesAreRecognisedByTheLibrarysOwnSetting()
+        {
+            // the tests' config has its own AppresiaDevices; the library reads its own config, not its caller's
+            Assert.True(HostHelper.IsBuggyAppresia("1.3.6.1.4.1.278.1.27.12"));
+            Assert.False(HostHelper.IsBuggyAppresia("9.9"));
+            Assert.False(HostHelper.IsBuggyAppresia("1.3.6.1.4.1.9.1.1208"));
+            Assert.Throws<ArgumentNullException>(() => HostHelper.IsBuggyAppresia(""));
+        }
+
+        [Fact]
+        public void KnowsTheLocalHost()
+        {
+            Assert.True(HostHelper.IsLocal("localhost"));
+            Assert.True(HostHelper.IsLocal(Environment.MachineName));
+            Assert.False(HostHelper.IsLocal("no-such-host.invalid"));
+            Assert.Throws<ArgumentException>(() => HostHelper.IsLocal(""));
+        }
+
+        [Fact]
+        public void DiscoveryExceptionsComeFromTheLibrarysConfig()
+        {
+            Assert.Null(InterfaceHelper.GetOIDForDiscovery("1.3.6.1.4.1.9.1.1208"));
+        }
+    }
+}
