@@ -29,7 +29,7 @@ namespace ValteMex.NPM.BusinessLayer
         bool IsMIBDatabaseAvailable();
     }
 
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple)]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple, IncludeExceptionDetailInFaults = true)]
     public class NPMBusinessLayerService : INPMBusinessLayerService
     {
         private readonly Dictionary<Guid, CustomPoller> customPollers = new Dictionary<Guid, CustomPoller>();
