@@ -170,6 +170,7 @@ namespace ValteMex.Orion.Core.Common.Models
             return Interfaces.FirstOrDefault(i => i.InterfaceIndex == index);
         }
     }
+
     [Serializable]
     public class Interface : IGetIdentifier<int>
     {
@@ -241,6 +242,7 @@ namespace ValteMex.Orion.Core.Common.Models
 
         public int ID { get { return InterfaceID; } }
     }
+
     [Serializable]
     public class Volume : IGetIdentifier<int>
     {
@@ -273,6 +275,7 @@ namespace ValteMex.Orion.Core.Common.Models
 
         public int ID { get { return VolumeId; } }
     }
+
     [Serializable]
     public class SnmpEntry
     {
@@ -290,6 +293,7 @@ namespace ValteMex.Orion.Core.Common.Models
         public SnmpPrivMethod PrivMethod { get; set; }
         public int OrderID { get; set; }
     }
+
     [Serializable]
     public class SnmpCredentials : CredentialBase
     {
