@@ -18,7 +18,18 @@ namespace ValteMex.NPM.Common.Tests
     {
         public readonly NPMBusinessLayerService Service = new NPMBusinessLayerService();
         public readonly string Port = ConfigurationManager.AppSettings["NPMBusinessLayerPort"];
+        public Exception Handled;
         private readonly ServiceHost host;
+        private NPMBusinessLayerProxy proxy;
+
+        /// <summary>
+        /// One proxy made with host and port, for the tests to share: each open channel holds a session of the
+        /// stand-in, and under Mono it serves only a dozen or so at once.
+        /// </summary>
+        public NPMBusinessLayerProxy Proxy
+        {
+            get { return proxy ?? (proxy = new NPMBusinessLayerProxy("localhost", Port, ex => Handled = ex)); }
+        }
 
         public BusinessLayerFixture()
         {
@@ -32,7 +43,7 @@ namespace ValteMex.NPM.Common.Tests
     }
 
     // The proxy cache and the Orion database are shared: these tests run one after another, in this class only.
-    public class BusinessLayerProxyTests : IClassFixture<BusinessLayerFixture>
+    public class BusinessLayerProxyTests : IClassFixture<BusinessLayerFixture>, IDisposable
     {
         private readonly BusinessLayerFixture bl;
         private Exception handled;
@@ -43,6 +54,16 @@ namespace ValteMex.NPM.Common.Tests
             bl.Service.MIBDatabaseAvailable = false;
             NPMBusinessLayerProxyCache.Current.InvalidateCache();
             SqlHelper.ExecuteNonQuery(SqlHelper.GetTextCommand("delete from dbo.Engines"));
+        }
+
+        public void Dispose()
+        {
+            foreach (int engineId in new[] { 0, 1, 2 })
+            {
+                var channel = (ICommunicationObject)NPMBusinessLayerProxyCache.Current[engineId];
+                if (channel != null)
+                    channel.Abort();
+            }
         }
 
         private void Handler(Exception ex)
@@ -153,10 +174,11 @@ namespace ValteMex.NPM.Common.Tests
         [Fact]
         public void AFailingCallReachesTheHandlerAndIsRethrown()
         {
-            var proxy = new NPMBusinessLayerProxy("localhost", bl.Port, Handler);
+            bl.Handled = null;
 
-            var ex = Assert.ThrowsAny<FaultException>(() => proxy.DeleteCustomPoller(Guid.NewGuid()));
-            Assert.Same(ex, handled);
+            var ex = Assert.ThrowsAny<FaultException>(() => bl.Proxy.DeleteCustomPoller(Guid.NewGuid()));
+
+            Assert.Same(ex, bl.Handled);
         }
 
         /// <summary>A Business Layer channel whose every call fails with the given exception.</summary>
@@ -180,6 +202,7 @@ namespace ValteMex.NPM.Common.Tests
         {
             AddEngine(1, "localhost", "Primary", bl.Port);
             NPMBusinessLayerProxy.CreateNPMBusinessLayerProxy(Handler, 1);
+            var opened = (ICommunicationObject)NPMBusinessLayerProxyCache.Current[1];
             var channel = (INPMBusinessLayer)new FailingChannel(new MessageSecurityException("security token expired")).GetTransparentProxy();
             var proxy = new NPMBusinessLayerProxy(channel, Handler);
 
@@ -187,17 +210,19 @@ namespace ValteMex.NPM.Common.Tests
 
             Assert.IsType<MessageSecurityException>(handled);
             Assert.Null(NPMBusinessLayerProxyCache.Current[1]);
+            opened.Abort();
         }
 
         [Fact]
         public void OidCallsAreGatedByTheMIBDatabase()
         {
-            var proxy = new NPMBusinessLayerProxy("localhost", bl.Port, Handler);
+            NPMBusinessLayerProxy proxy = bl.Proxy;
+            bl.Handled = null;
 
             Assert.False(proxy.IsMIBDatabaseAvailable());
             Assert.Null(proxy.GetOid("1.3.6.1.2.1.1.1"));
             Assert.Null(proxy.GetChildOids("1.3.6.1.2.1.1"));
-            Assert.Null(handled);
+            Assert.Null(bl.Handled);
 
             bl.Service.MIBDatabaseAvailable = true;
             Assert.True(proxy.IsMIBDatabaseAvailable());
@@ -210,7 +235,7 @@ namespace ValteMex.NPM.Common.Tests
             NPMBusinessLayerProxy.CreateNPMBusinessLayerProxy(Handler, 1);
             var channel = (ICommunicationObject)NPMBusinessLayerProxyCache.Current[1];
 
-            channel.Close();
+            channel.Abort();
 
             Assert.Null(NPMBusinessLayerProxyCache.Current[1]);
         }
