@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using Xunit;
 
 namespace ValteMex.NPM.Common.Tests
@@ -52,7 +53,20 @@ namespace ValteMex.NPM.Common.Tests
         [Fact]
         public void DiscoveryExceptionsComeFromTheLibrarysConfig()
         {
-            Assert.Null(InterfaceHelper.GetOIDForDiscovery("1.3.6.1.4.1.9.1.1208"));
+            // the library reads the collection once per process, and this test is the only caller
+            string file = new Uri(typeof(InterfaceHelper).Assembly.CodeBase).LocalPath + ".config";
+            string original = File.ReadAllText(file);
+            try
+            {
+                File.WriteAllText(file, original.Replace("<discoveryExceptions>",
+                    "<discoveryExceptions><add key=\"1.3.6.1.4.1.9.1.516\" value=\"1.3.6.1.2.1.31.1.1.1.1\" />"));
+                Assert.Equal("1.3.6.1.2.1.31.1.1.1.1", InterfaceHelper.GetOIDForDiscovery("1.3.6.1.4.1.9.1.516"));
+                Assert.Null(InterfaceHelper.GetOIDForDiscovery("1.3.6.1.4.1.9.1.1208"));
+            }
+            finally
+            {
+                File.WriteAllText(file, original);
+            }
         }
     }
 }

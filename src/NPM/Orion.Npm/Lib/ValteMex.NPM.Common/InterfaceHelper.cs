@@ -65,8 +65,8 @@ namespace ValteMex.NPM.Common
                                 {
                                     XmlDocument doc = new XmlDocument();
                                     NameValueSectionHandler handler = new NameValueSectionHandler();
-                                    doc.LoadXml(section.SectionInformation.GetRawXml());
-                                    discoveryCollection = (NameValueCollection)handler.Create(null, null, doc.DocumentElement);
+                                    doc.Load(CommonConfig.FilePath);
+                                    discoveryCollection = (NameValueCollection)handler.Create(null, null, doc.DocumentElement.SelectSingleNode("discoveryExceptions"));
                                 }
                                 catch (Exception ex)
                                 {
