@@ -60,6 +60,10 @@ namespace ValteMex.NPM.Common.Tests
         {
             Assert.Equal(0, StatusHelper.CalculateOperStatusFromString(false, 1, ""));
             Assert.Throws<ArgumentException>(() => StatusHelper.CalculateOperStatusFromString(false, 1, "Sideways"));
+
+            // an interface that reports up on a node that is down cannot be reached
+            Assert.Equal((int)NodeStatus.Unreachable, StatusHelper.CalculateOperStatusFromString(false, 1, "Down"));
+            Assert.Equal(NodeStatus.Unreachable, StatusHelper.CalculateOperStatus(false, 2, NodeStatus.Unreachable));
         }
 
         [Fact]

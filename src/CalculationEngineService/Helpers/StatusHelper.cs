@@ -108,6 +108,9 @@ namespace ValteMex.NPM.Common.Helpers
                     status = NodeStatus.Unknown;
                     break;
             }
+
+            if (parentStatus == NodeStatus.Down || parentStatus == NodeStatus.Unreachable)
+                status = NodeStatus.Unreachable;
             
             return status;
         }
