@@ -10,8 +10,17 @@ namespace ValteMex.NPM.Common.Helpers
         /// </summary>
         public static TEnum TryParse<TEnum>(object value, TEnum defaultValue)
         {
-            if (Enum.IsDefined(typeof(TEnum), value))
-                return (TEnum)value;
+            try
+            {
+                if (Enum.IsDefined(typeof(TEnum), value))
+                    return (TEnum)value;
+            }
+            catch (ArgumentException)
+            {
+            }
+            catch (InvalidCastException)
+            {
+            }
             return defaultValue;
         }
     }

@@ -118,6 +118,9 @@ namespace ValteMex.NPM.Common.Tests
         {
             Assert.Equal(NPMResultCode.LogicError, EnumHelper.TryParse(2, NPMResultCode.Ok));
             Assert.Equal(NPMResultCode.Ok, EnumHelper.TryParse(99, NPMResultCode.Ok));
+            Assert.Equal(NPMResultCode.Ok, EnumHelper.TryParse(null, NPMResultCode.Ok));
+            Assert.Equal(NPMResultCode.Ok, EnumHelper.TryParse("LogicError", NPMResultCode.Ok));
+            Assert.Equal(NPMResultCode.Ok, EnumHelper.TryParse(2L, NPMResultCode.Ok));
         }
 
         [Fact]
