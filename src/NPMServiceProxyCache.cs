@@ -27,7 +27,10 @@ namespace ValteMex.NPM.Common
 
         public void InvalidateCache()
         {
-            Cache.Clear();
+            lock (Cache)
+            {
+                Cache.Clear();
+            }
         }
 
         public INPMBusinessLayer this[int engineId]
