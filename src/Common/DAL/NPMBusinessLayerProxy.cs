@@ -1178,7 +1178,7 @@ namespace ValteMex.NPM.Common
             channelFactory.Credentials.UserName.Password = ValteMex.NPM.BusinessLayer.MessageUtilities.GetPassword(host);
 
             var policy = new System.Security.Cryptography.X509Certificates.X509ChainPolicy();
-            policy.VerificationFlags = System.Security.Cryptography.X509Certificates.X509VerificationFlags.IgnoreNotTimeValid | System.Security.Cryptography.X509Certificates.X509VerificationFlags.AllowUnknownCertificateAuthority;
+            policy.VerificationFlags = System.Security.Cryptography.X509Certificates.X509VerificationFlags.NoFlag;
             channelFactory.Credentials.ServiceCertificate.Authentication.CertificateValidationMode = X509CertificateValidationMode.Custom;
             channelFactory.Credentials.ServiceCertificate.Authentication.CustomCertificateValidator = 
                 System.IdentityModel.Selectors.X509CertificateValidator.CreateChainTrustValidator(true, policy);
