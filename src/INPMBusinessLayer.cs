@@ -16,7 +16,7 @@ namespace ValteMex.NPM.Common
 	/// Provides type-safe access to the NPM Business Layer Web Service.
 	/// </summary>
     [I18N]
-    [ServiceContract(Name = "NPMBusinessLayer", Namespace = "http://schemas.npm.example/2008/NPM")]
+    [ServiceContract(Name = "NPMBusinessLayer", Namespace = Strings.NPMServiceNamespace)]
     [HubbleAttribute]
 	public interface INPMBusinessLayer : IDisposable
 	{

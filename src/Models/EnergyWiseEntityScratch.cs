@@ -7,7 +7,7 @@ using ValteMex.Orion.Common;
 namespace ValteMex.NPM.Common.Models
 {
     [Serializable]
-    [DataContract(Name = "EnergyWiseEntityScratch", Namespace = "http://schemas.vendor.example/2008/NPM")]
+    [DataContract(Name = "EnergyWiseEntityScratch", Namespace = "http://schemas.valtemex.com/2008/NPM")]
     public class EnergyWiseEntityScratch : IGetIdentifier<int>
     {
         [DataMember]

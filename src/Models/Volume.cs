@@ -8,7 +8,7 @@ namespace ValteMex.NPM.Common.Models
     [Serializable]
     [DataContract(
         Name = "Volume",
-        Namespace = "http://schemas.valtemex.example/2008/NPM")]
+        Namespace = "http://schemas.valtemex.com/2008/NPM")]
     [Obsolete("This class is obsolete and will go away post 9.6.  Use ValteMex.Orion.Core.Common.Models.Volume instead")]
     public class Volume : IGetIdentifier<int>
     {

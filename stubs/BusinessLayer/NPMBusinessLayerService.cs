@@ -10,7 +10,7 @@ using ValteMex.Orion.Core.Common.Models;
 
 namespace ValteMex.NPM.BusinessLayer
 {
-    [ServiceContract(Name = "NPMBusinessLayer", Namespace = "http://schemas.npm.example/2008/NPM")]
+    [ServiceContract(Name = "NPMBusinessLayer", Namespace = "http://schemas.valtemex.com/2008/NPM")]
     public interface INPMBusinessLayerService
     {
         [OperationContract(Name = "CreateCustomPoller")]

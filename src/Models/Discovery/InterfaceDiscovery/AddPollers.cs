@@ -12,7 +12,7 @@ namespace ValteMex.NPM.Common.Models.Discovery.InterfaceDiscovery
     ///  after interface discovery.
     /// </summary>
     [Serializable]
-    [DataContract(Name = "AddPollers", Namespace = "http://schemas.valtemex.example/2008/NPM")]
+    [DataContract(Name = "AddPollers", Namespace = "http://schemas.valtemex.com/2008/NPM")]
     public enum AddPollers
     {
         [EnumMember]

@@ -11,7 +11,7 @@ namespace ValteMex.NPM.Common.Models.Discovery.InterfaceDiscovery
     /// Codes to represent discovery result status.
     /// </summary>
     [Serializable]
-    [DataContract(Name = "LiteDiscoveryResultCode", Namespace = "http://schemas.valtemex.example/2008/NPM")]
+    [DataContract(Name = "LiteDiscoveryResultCode", Namespace = "http://schemas.valtemex.com/2008/NPM")]
     public enum LiteDiscoveryResultCode
     {
         [EnumMember]
