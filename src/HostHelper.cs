@@ -38,7 +38,7 @@ namespace ValteMex.NPM.Common
             catch (SocketException ex)
             {
                 // 11001 - No such host is known.
-                if (ex.ErrorCode == 11001)
+                if (ex.ErrorCode == (int)SocketError.HostNotFound)
                 {
                     return false;
                 }

@@ -1,3 +1,4 @@
+using ValteMex.NPM.Common.Enums;
 using ValteMex.Orion.Collector.Plugins;
 
 namespace ValteMex.NPM.Common.Helpers
@@ -39,8 +40,7 @@ namespace ValteMex.NPM.Common.Helpers
 
         public static int CalculateAdminStatusFromInt(int operStatus, int adminStatus)
         {
-            NodeStatus status = (NodeStatus)operStatus;
-            return (int)CalculateAdminStatus(status, adminStatus);
+            return (int)CalculateAdminStatus((NodeStatus)operStatus, adminStatus);
         }
 
         public static NodeStatus CalculateAdminStatus(NodeStatus operStatus, int adminStatus)
@@ -57,13 +57,13 @@ namespace ValteMex.NPM.Common.Helpers
                 default:
                 switch (adminStatus)
                 {
-                    case 1:
+                    case (int)IfAdminStatus.Up:
                     status = NodeStatus.Up;
                     break;
-                    case 2:
+                    case (int)IfAdminStatus.Down:
                     status = NodeStatus.Shutdown;
                     break;
-                    case 3:
+                    case (int)IfAdminStatus.Testing:
                     status = NodeStatus.Testing;
                     break;
                     default:
@@ -93,15 +93,15 @@ namespace ValteMex.NPM.Common.Helpers
 
             switch (operStatus)
             {
-                case 1:
-                case 5:
+                case (int)IfOperStatus.Up:
+                case (int)IfOperStatus.Dormant:
                     status = NodeStatus.Up;
                     break;
-                case 2:
-                case 7:
+                case (int)IfOperStatus.Down:
+                case (int)IfOperStatus.LowerLayerDown:
                     status = unpluggable ? NodeStatus.Unplugged : NodeStatus.Down;
                     break;
-                case 3:
+                case (int)IfOperStatus.Testing:
                     status = NodeStatus.Testing;
                     break;
                 default:
@@ -117,8 +117,7 @@ namespace ValteMex.NPM.Common.Helpers
 
         public static string GetStatusLED(int status)
         {
-            var ledStatus = (NodeStatus)status;
-            return ledStatus.ToString()+".gif";
+            return ((NodeStatus)status).ToString()+".gif";
         }
     }
 }
