@@ -564,7 +564,7 @@ namespace ValteMex.NPM.Common
             foreach (string s in minusList)
                 formulaString = formulaString.Replace(s, s[0] + "*10^-");
            
-            return formulaString.ToString();
+            return formulaString;
         }
 
         // infix to postfix expression
@@ -963,7 +963,7 @@ namespace ValteMex.NPM.Common
                 return (1.8 * op) + 32;
 
             if (tokenType == ETokenType.FahrenheitToCelsius)
-                return 0.5555555555555556 * (op - 32);
+                return 5.0 / 9 * (op - 32);
 
             if (tokenType == ETokenType.XtoKilo)
                 return op / kilobyte;
