@@ -24,9 +24,8 @@ namespace ValteMex.NPM.Common
         private HandleBusinessLayerException exceptionDelegate;
 
         /*********************************************************************/
-        #region IHAVE
+        #region Obsolete operations
         /*********************************************************************/
-        #region MyRegion
         [Obsolete("This method is obsolete and will go away post 9.6.  Use method from Core BL instead", false)]
         public ValteMex.NPM.Common.Models.JobEngineInfo GetEngineWithPollingSettings(int engineId)
         {
@@ -208,9 +207,8 @@ namespace ValteMex.NPM.Common
             }
         }
 
-        #endregion
         /*********************************************************************/
-        #endregion IHAVE
+        #endregion Obsolete operations
         /*********************************************************************/
 
         #region UCS Operations
@@ -1970,7 +1968,7 @@ namespace ValteMex.NPM.Common
         #endregion
         #endregion Properties 
 
-        #region UDP Chart ResourcesU
+        #region UDP Chart Resources
 
         #region GetUDPSummaryChartResources
         public Orion.Core.Common.Models.WebResources GetUDPChartResources(int viewID)
@@ -2295,8 +2293,7 @@ namespace ValteMex.NPM.Common
         {
             try
             {
-                int stat = 0;
-                return npmBusinessLayer.GetCustomPollerStatistics(customPollerID, nodeID, interfaceID,stat);
+                return npmBusinessLayer.GetCustomPollerStatistics(customPollerID, nodeID, interfaceID, 0);
             }
             catch (Exception ex)
             {
@@ -2539,7 +2536,7 @@ namespace ValteMex.NPM.Common
 
         #region UDP Custom Pollers
 
-        #region Get Top XX table re
+        #region GetCustomPollerTopXXResourceData
         public DataTable GetCustomPollerTopXXResourceData(int maxRecords, CustomPoller customPoller, string sortOrder, List<int> limitationIDs)
         {
             try
@@ -2552,9 +2549,9 @@ namespace ValteMex.NPM.Common
                 throw;
             }
         }
-        #endregion Get Top XX table re
+        #endregion GetCustomPollerTopXXResourceData
 
-        #region Get          ws
+        #region GetCustomPollerSummaryStatusResourceData
         public DataTable GetCustomPollerSummaryStatusResourceData(CustomPoller customPoller, List<int> limitationIDs)
         {
             try
@@ -2567,7 +2564,7 @@ namespace ValteMex.NPM.Common
                 throw;
             }
         }
-        #endregion Get Available Bandwidhts
+        #endregion GetCustomPollerSummaryStatusResourceData
 
         #endregion UDP Custom Pollers
 
