@@ -24,27 +24,27 @@ namespace ValteMex.NPM.Common.Models
 
         public static EnergyWiseEntityScratch CreateEnergyWiseEntityScratch(IDataReader reader)
         {
-            var iface = new EnergyWiseEntityScratch();
+            var scratch = new EnergyWiseEntityScratch();
             for (int i = 0; i < reader.FieldCount; i++)
             {
                 string name = reader.GetName(i);
                 switch (name)
                 {
                     case "NodeID":
-                        iface.NodeID = DatabaseFunctions.GetInt32(reader, i);
+                        scratch.NodeID = DatabaseFunctions.GetInt32(reader, i);
                         break;
                     case "InterfaceIndex":
-                      iface.ID = DatabaseFunctions.GetInt32(reader, i);
+                      scratch.ID = DatabaseFunctions.GetInt32(reader, i);
                         break;
                     case "LastUpdate":
-                        iface.LastUpdate = DatabaseFunctions.GetDateTime(reader, i);
+                        scratch.LastUpdate = DatabaseFunctions.GetDateTime(reader, i);
                         break;
                     case "EnergyWiseMaximumEnergyUsageWatts":
-                        iface.MaximumEnergyUsageWatts = DatabaseFunctions.GetDouble(reader, i);
+                        scratch.MaximumEnergyUsageWatts = DatabaseFunctions.GetDouble(reader, i);
                         break;
                 }
             }
-            return iface;
+            return scratch;
         }        
     }
 }

@@ -69,7 +69,7 @@ namespace ValteMex.NPM.Common.Models.Discovery
         }
         #endregion
 
-		#region IDiscoveredObject
+		#region IDiscoveredObjectWithIcon Members
 
 		public string Icon
 		{
