@@ -20,7 +20,7 @@ namespace ValteMex.NPM.Common.Models
 			this._interface = new ValteMex.Orion.Core.Common.Models.Interface();
 		}
 
-		public Interface(ValteMex.Orion.Core.Common.Models.Interface coreInterface)
+		public Interface(ValteMex.Orion.Core.Common.Models.Interface coreInterface) : this()
 		{
 			if (coreInterface != null)
 			{

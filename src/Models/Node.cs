@@ -23,7 +23,7 @@ namespace ValteMex.NPM.Common.Models
             _node = new ValteMex.Orion.Core.Common.Models.Node();
         }
 
-        public Node(ValteMex.Orion.Core.Common.Models.Node coreNode)
+        public Node(ValteMex.Orion.Core.Common.Models.Node coreNode) : this()
         {
             if (coreNode != null)
             {

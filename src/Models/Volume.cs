@@ -24,7 +24,7 @@ namespace ValteMex.NPM.Common.Models
             _coreVolume = new ValteMex.Orion.Core.Common.Models.Volume();
         }
 
-        public Volume(ValteMex.Orion.Core.Common.Models.Volume coreVolume)
+        public Volume(ValteMex.Orion.Core.Common.Models.Volume coreVolume) : this()
         {
             if (coreVolume != null)
             {

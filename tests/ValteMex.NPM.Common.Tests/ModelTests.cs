@@ -48,6 +48,10 @@ namespace ValteMex.NPM.Common.Tests
             Assert.Equal("Gi0/1", node.GetInterfaceByIndex(3).Caption);
             Assert.Equal("C:", node.GetVolumeByIndex(2).Caption);
             Assert.Equal(new[] { 7 }, node.InterfacesArray.Select(i => i.InterfaceID));
+
+            node = (Core.Node)null;
+            Assert.Equal(0, node.ID);
+            Assert.Empty(node.Interfaces);
         }
 
         [Fact]
@@ -74,10 +78,12 @@ namespace ValteMex.NPM.Common.Tests
             Assert.Equal(2, coreInterface.AdminStatus);
             Assert.Equal(12.5f, coreInterface.InPercentUtil);
             Assert.Equal(4, new Interface(coreInterface).ID);
+            Assert.Equal(0, new Interface(null).ID);
 
             var volume = new Volume { VolumeId = 3, VolumeSize = 1024 };
             Assert.Equal(1024, ((Core.Volume)volume).VolumeSize);
             Assert.Equal(3, volume.ID);
+            Assert.Equal(0, new Volume(null).ID);
 
             var entry = new SnmpEntry { Version = SNMPVersion.SNMP3, AuthLevel = SnmpAuthenticationLevel.AuthPriv,
                 AuthMethod = SnmpAuthMethod.SHA, PrivMethod = SnmpPrivMethod.AES, UserName = "monitor" };
