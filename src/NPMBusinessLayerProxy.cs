@@ -1117,9 +1117,9 @@ namespace ValteMex.NPM.Common
                             factory.Abort();
 
                     }
-                    catch (Exception)
+                    catch (Exception abortEx)
                     {
-                        log.DebugFormat("Caught Exception while aborting {0}", ex);
+                        log.DebugFormat("Caught Exception while aborting {0}", abortEx);
                     }
 
                     npmBusinessLayer = null;
@@ -1933,7 +1933,15 @@ namespace ValteMex.NPM.Common
         #region GetCurrentCustomPollersAssigned
         public CustomPollers GetCurrentCustomPollersAssigned(int NodeId, int InterfaceId)
         {
-            return npmBusinessLayer.GetCurrentCustomPollersAssigned(NodeId, InterfaceId);
+            try
+            {
+                return npmBusinessLayer.GetCurrentCustomPollersAssigned(NodeId, InterfaceId);
+            }
+            catch (Exception ex)
+            {
+                exceptionDelegate(ex);
+                throw;
+            }
         }
         #endregion GetCurrentCustomPollersAssigned
 

@@ -179,6 +179,10 @@ namespace ValteMex.NPM.Common.Tests
             var ex = Assert.ThrowsAny<FaultException>(() => bl.Proxy.DeleteCustomPoller(Guid.NewGuid()));
 
             Assert.Same(ex, bl.Handled);
+
+            var failing = new NPMBusinessLayerProxy((INPMBusinessLayer)new FailingChannel(new TimeoutException()).GetTransparentProxy(), Handler);
+            Assert.Throws<TimeoutException>(() => failing.GetCurrentCustomPollersAssigned(5, 7));
+            Assert.IsType<TimeoutException>(handled);
         }
 
         /// <summary>A Business Layer channel whose every call fails with the given exception.</summary>
