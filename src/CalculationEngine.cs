@@ -241,6 +241,7 @@ namespace ValteMex.NPM.Common
             nameFormated = nameFormated.Replace("+", @"\+").ToLowerInvariant();
             nameFormated = nameFormated.Replace("-", @"\-").ToLowerInvariant();
             nameFormated = nameFormated.Replace("/", @"\/").ToLowerInvariant();
+            nameFormated = nameFormated.Replace("|", @"\|").ToLowerInvariant();
 
             return nameFormated;
         }
@@ -266,7 +267,7 @@ namespace ValteMex.NPM.Common
         /// <summary>
         /// Processes function, containing parameters of multiple value instances (array),
         /// as well as process functions within these functions (e.g. AVG(20, MIN({BandwidthUtilizationMax}), 100.).
-        /// Additionally, it supports: parse('Expected response: ([a-zA-Z]+)', 'Expected response: Success!') - returns Success.
+        /// Additionally, it supports: parse('Expected response: (?<result>\d+)', 'Expected response: 42') - returns 42.
         /// </summary>
         /// <param name="expression"></param>
         /// <param name="paramValues"></param>
@@ -289,6 +290,8 @@ namespace ValteMex.NPM.Common
                 if (iStart == -1)
                     break;
                 int iStop = GetRightParenthesisIndex(expression, iStart);
+                if (iStop == expression.Length)
+                    break;
 
                 string functionExpr = expression.Substring(mVFunMatches[m].Index,
                                                             iStop - mVFunMatches[m].Index + 1);
@@ -375,8 +378,8 @@ namespace ValteMex.NPM.Common
                             }
                         case "truncate":
                             {
-                                if (array.Count > 1)
-                                    val = Math.Round(array[0], Convert.ToInt32(array[1]));
+                                decimal scale = (decimal)Math.Pow(10, array.Count > 1 ? Convert.ToInt32(array[1]) : 0);
+                                val = (double)(Math.Truncate((decimal)array[0] * scale) / scale);
                                 break;
                             }
                         default:
@@ -398,9 +401,8 @@ namespace ValteMex.NPM.Common
             Stack r = new Stack();
 
             l.Push("(");
-            while ((index < expression.Length) && (l.Count != r.Count))
+            while ((l.Count != r.Count) && (++index < expression.Length))
             {
-                index++;
                 if (expression[index] == '(') l.Push("(");
                 if (expression[index] == ')') r.Push(")");
             }
@@ -443,6 +445,8 @@ namespace ValteMex.NPM.Common
                 if (iStart == -1)
                     break;
                 int iStop = GetRightParenthesisIndex(formula, iStart);
+                if (iStop == formula.Length)
+                    break;
 
                 string functionExpr = formula.Substring(funMatches[m].Index,
                                                         iStop - funMatches[m].Index + 1);

@@ -9,7 +9,7 @@ namespace ValteMex.NPM.Common.Tests
         private static readonly Dictionary<string, object> values = new Dictionary<string, object>
         {
             { "ifInOctets", 2048 }, { "ifSpeed", 1000 }, { "${ifSpeed}", 1000 }, { "temp", 25 },
-            { "status", "Temperature: 42 C" }, { "label", "n/a" },
+            { "status", "Temperature: 42 C" }, { "label", "n/a" }, { "in|out", 3 },
         };
 
         private static string Evaluate(string formula)
@@ -21,6 +21,7 @@ namespace ValteMex.NPM.Common.Tests
         public void EvaluatesAFormulaWithItsParameters()
         {
             Assert.Equal("17.884", Evaluate("({ifInOctets} * 8) / {ifSpeed} + 1.5"));
+            Assert.Equal("6", Evaluate("{in|out} * 2"));
         }
 
         [Theory]
@@ -74,6 +75,8 @@ namespace ValteMex.NPM.Common.Tests
         [InlineData("max(5, -2, 7)", "7")]
         [InlineData("MAX(5, 9)", "9")]
         [InlineData("truncate(3.14159, 2)", "3.14")]
+        [InlineData("truncate(2.567, 2)", "2.56")]
+        [InlineData("truncate(7.9)", "7")]
         [InlineData("avg(20, min(5, 10), 100) * 3", "125")]
         [InlineData("sum(2*3, 4)", "10")]
         public void MultiValueFunctions(string formula, string expected)
@@ -111,11 +114,13 @@ namespace ValteMex.NPM.Common.Tests
                 "columnsum({1.3.6.1.2.1.2.2.1.5}) - columnmax({1.3.6.1.2.1.2.2.1.5}) + columnmin({1.3.6.1.2.1.2.2.1.5})", results)));
             Assert.Equal("columnavg({9.9})", engine.ParseColumnFunctions("columnavg({9.9})", results));
             Assert.Equal("1 + 1", engine.ParseColumnFunctions("1 + 1", results));
+            Assert.Equal("Parentheses are not balanced.", engine.Evaluate(engine.ParseColumnFunctions("columnavg({1.3.6.1.2.1.2.2.1.5} * 2", results)));
         }
 
         [Theory]
         [InlineData("(2+3", "Parentheses are not balanced.")]
         [InlineData("sqrt(2))", "Parentheses are not balanced.")]
+        [InlineData("(1)) + sum((2)", "Parentheses are not balanced.")]
         [InlineData("2*", "The expression cannot be evaluated: operators and operands do not match.")]
         [InlineData("abc", "The expression cannot be evaluated: operators and operands do not match.")]
         [InlineData("parse(x(?<result>\\d+), {status})", "Parse function failed: parse(x(?<result>\\d+), {status})")]
