@@ -22,12 +22,12 @@ namespace ValteMex.NPM.Example
             // The Business Layer (a stand-in here) and the Orion database row of its engine.
             var service = new NPMBusinessLayerService();
             var host = service.Open();
-            SqlHelper.ExecuteNonQuery(SqlHelper.GetTextCommand("delete from dbo.Engines where EngineID = 1"));
-            var engine = SqlHelper.GetTextCommand("insert into dbo.Engines (EngineID, ServerName, ServerType, BusinessLayerPort) values (1, 'localhost', 'Primary', @port)");
-            engine.Parameters.AddWithValue("@port", ConfigurationManager.AppSettings["NPMBusinessLayerPort"]);
-            SqlHelper.ExecuteNonQuery(engine);
             try
             {
+                SqlHelper.ExecuteNonQuery(SqlHelper.GetTextCommand("delete from dbo.Engines where EngineID = 1"));
+                var engine = SqlHelper.GetTextCommand("insert into dbo.Engines (EngineID, ServerName, ServerType, BusinessLayerPort) values (1, 'localhost', 'Primary', @port)");
+                engine.Parameters.AddWithValue("@port", ConfigurationManager.AppSettings["NPMBusinessLayerPort"]);
+                SqlHelper.ExecuteNonQuery(engine);
                 INPMBusinessLayer bl = NPMBusinessLayerProxy.CreateNPMBusinessLayerProxy(ex => Console.WriteLine("Business Layer error: " + ex.Message), 1);
 
                 Guid id = bl.CreateCustomPoller(new CustomPoller { UniqueName = "cpmCPUTotal5min", OID = "1.3.6.1.4.1.9.9.109.1.1.1.1.5" });
